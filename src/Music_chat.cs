@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Music_chat : MonoBehaviour {
+
+    void OnMouseDown() {
+        Application.LoadLevel("music");
+    }
+}

@@ -1,0 +1,9 @@
+namespace UnityStandardAssets.ImageEffects
+{
+    public enum HDRBloomMode
+    {
+        Auto = 0,
+        On = 1,
+        Off = 2
+    }
+}
