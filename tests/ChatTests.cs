@@ -1,0 +1,56 @@
+using System.Net;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ChatTests {
+    static ChatTests() {
+        new ChatServer(8086);
+        HttpClient.DefaultProxy = new WebProxy("http://localhost:8086");
+    }
+
+    static chat Enter(string level) {
+        Application.LoadLevel(level);
+        chat room = new chat { log_chat = new Text(), testo_digitato = new InputField() };
+        room.SendMessage("Start");
+        return room;
+    }
+
+    [Theory]
+    [InlineData(typeof(Films_chat), "films")]
+    [InlineData(typeof(Games_chat), "games")]
+    [InlineData(typeof(Music_chat), "music")]
+    [InlineData(typeof(Other_chat), "other")]
+    public void Clicking_a_room_loads_its_level(Type room, string level) {
+        ((MonoBehaviour)Activator.CreateInstance(room)).SendMessage("OnMouseDown");
+        Assert.Equal(level, Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void Back_loads_user() {
+        Enter("films").onClick_back();
+        Assert.Equal("user", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void A_sent_message_clears_the_input_and_comes_back_in_the_log() {
+        PlayerPrefs.SetString("username", "ann");
+        chat room = Enter("games");
+        room.onClick_Invia();
+        room.testo_digitato.text = "hi there";
+        room.onClick_Invia();
+        Assert.Equal("", room.testo_digitato.text);
+        room.SendMessage("FixedUpdate");
+        Assert.Equal("ann: hi there\n", room.log_chat.text);
+    }
+
+    [Fact]
+    public void A_room_reads_only_its_own_log() {
+        chat music = Enter("music");
+        music.testo_digitato.text = "hi";
+        music.onClick_Invia();
+        chat other = Enter("other");
+        other.SendMessage("FixedUpdate");
+        Assert.Equal("", other.log_chat.text);
+    }
+}
