@@ -1,4 +1,4 @@
-// The start: plays Unity's part on the console, with the chat server's stand-in on this machine.
+// The start: plays Unity's part on the console, with the chat stand-in.
 using System.Net;
 using UnityEngine;
 using UnityEngine.UI;

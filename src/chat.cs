@@ -37,7 +37,9 @@ public class chat : MonoBehaviour {
     IEnumerator run_chat(WWW www) {
         yield return www; //qui aspetto la fine del download
         try {
-            log_chat.text=www.text; //inserisco il recuero dal server in text e lo scrivo nella textbox
+            if( String.IsNullOrEmpty( www.error ) ) {
+                log_chat.text=www.text; //inserisco il recuero dal server in text e lo scrivo nella textbox
+            }
         } catch(Exception e) { //se ci sono errori vengono visualizzati
             Debug.Log(e);
         }
@@ -60,8 +62,10 @@ public class chat : MonoBehaviour {
     IEnumerator send_message(WWW www) {
         yield return www; //qui aspetto la fine del download
         try {
-            testo_digitato.text = String.Empty;
-            Debug.Log("Message sent...");
+            if( String.IsNullOrEmpty( www.error ) ) {
+                testo_digitato.text = String.Empty;
+                Debug.Log("Message sent...");
+            }
         } catch(Exception e) { //se ci sono errori vengono visualizzati
             Debug.Log(e);
         }

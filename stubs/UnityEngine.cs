@@ -51,10 +51,15 @@ namespace UnityEngine {
     public class WWW {
         static HttpClient client = new HttpClient();
         public string text;
+        public string error;
 
         public WWW(string url, WWWForm form) {
-            HttpResponseMessage answer = client.PostAsync(url, new FormUrlEncodedContent(form.fields)).Result;
-            text = answer.Content.ReadAsStringAsync().Result;
+            try {
+                HttpResponseMessage answer = client.PostAsync(url, new FormUrlEncodedContent(form.fields)).Result;
+                text = answer.Content.ReadAsStringAsync().Result;
+            } catch (Exception e) {
+                error = e.Message;
+            }
         }
     }
 

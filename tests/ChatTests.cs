@@ -6,7 +6,7 @@ using Xunit;
 public class ChatTests {
     static ChatTests() {
         new ChatServer(8086);
-        HttpClient.DefaultProxy = new WebProxy("http://localhost:8086");
+        HttpClient.DefaultProxy = new WebProxy("http://localhost:8086", true);
     }
 
     static chat Enter(string level) {
@@ -33,22 +33,19 @@ public class ChatTests {
     }
 
     [Fact]
-    public void A_sent_message_clears_the_input_and_comes_back_in_the_log() {
+    public void A_sent_message_clears_the_input_and_comes_back_in_its_room_log() {
         PlayerPrefs.SetString("username", "ann");
         chat room = Enter("games");
         room.onClick_Invia();
         room.testo_digitato.text = "hi there";
+        room.url = "http://localhost:1/";
+        room.onClick_Invia();
+        Assert.Equal("hi there", room.testo_digitato.text);
+        room.SendMessage("Start");
         room.onClick_Invia();
         Assert.Equal("", room.testo_digitato.text);
         room.SendMessage("FixedUpdate");
         Assert.Equal("ann: hi there\n", room.log_chat.text);
-    }
-
-    [Fact]
-    public void A_room_reads_only_its_own_log() {
-        chat music = Enter("music");
-        music.testo_digitato.text = "hi";
-        music.onClick_Invia();
         chat other = Enter("other");
         other.SendMessage("FixedUpdate");
         Assert.Equal("", other.log_chat.text);
